@@ -11,8 +11,9 @@ namespace TreeViewBindHierrarchy
         public MainPage()
         {
             InitializeComponent();
-            // Runs after InitializeComponent because that call is what assigns the Tree field.
-            Tree.ExpandAll();
+            // Subscribes after InitializeComponent because that call is what assigns the Tree field.
+            // Expands once the tree has loaded, when its item containers exist.
+            Tree.Loaded += (sender, e) => Tree.ExpandAll();
         }
     }
 }
